@@ -6,6 +6,7 @@ using System.Net.NetworkInformation;
 using System.Timers;
 using KingdomOfDeath.KoDService;
 using System.IO;
+using System.Configuration;
 
 namespace KingdomOfDeath
 {
@@ -46,7 +47,7 @@ namespace KingdomOfDeath
 
             try
             {
-                PingReply reply = p.Send("google.com", 1000);
+                PingReply reply = p.Send(ConfigurationManager.AppSettings["PingHost"], 1000);
 
                 if (reply != null)
                 {
@@ -95,7 +96,8 @@ namespace KingdomOfDeath
 
         private void Form2_FormClosing(object sender, FormClosingEventArgs e)
         {
-            p.SendAsyncCancel();
+            try { p.SendAsyncCancel(); }
+            catch (Exception) { }
             try { fRegister.Dispose(); }
             catch (Exception) { }
             try { fMain.Dispose(); }
@@ -116,7 +118,7 @@ namespace KingdomOfDeath
                 {
                     SharedMethods.ShowMessage("Update", "You do not have the correct client version.", "Your version: " + Version + " Latest version: " + newVersion);
                     System.Net.WebClient webClient = new System.Net.WebClient();
-                    webClient.DownloadFile("https://kingdomofdeath.example/download/kingdomofdeath.exe", "new kingdomofdeath.exe");
+                    webClient.DownloadFile(ConfigurationManager.AppSettings["DownloadUrl"], "new kingdomofdeath.exe");
                     File.Copy("new kingdomofdeath.exe", "temp kingdomofdeath.exe");
                     System.Diagnostics.Process.Start("new kingdomofdeath.exe");
                     File.Delete("kingdomofdeath.exe");
