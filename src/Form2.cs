@@ -75,7 +75,7 @@ namespace KingdomOfDeath
 
         private void lnkLogin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (!(SharedMethods.IsNetworkAvailable())) SharedMethods.ShowMessage("Error 6", "Your internet connection is down:", "Please cheack your internet connection and try again.");
+            if (!(SharedMethods.IsNetworkAvailable())) { SharedMethods.ShowMessage("Error 6", "Your internet connection is down:", "Please cheack your internet connection and try again."); return; }
             string str = "0";
             try { str = client.Login(tbxEmail.Text, tbxPassword.Text); }
             catch (Exception) { }
@@ -119,9 +119,10 @@ namespace KingdomOfDeath
                     SharedMethods.ShowMessage("Update", "You do not have the correct client version.", "Your version: " + Version + " Latest version: " + newVersion);
                     System.Net.WebClient webClient = new System.Net.WebClient();
                     webClient.DownloadFile(ConfigurationManager.AppSettings["DownloadUrl"], "new kingdomofdeath.exe");
-                    File.Copy("new kingdomofdeath.exe", "temp kingdomofdeath.exe");
+                    File.Copy("new kingdomofdeath.exe", "temp kingdomofdeath.exe", true);
                     System.Diagnostics.Process.Start("new kingdomofdeath.exe");
-                    File.Delete("kingdomofdeath.exe");
+                    File.Delete("old kingdomofdeath.exe");
+                    File.Move("kingdomofdeath.exe", "old kingdomofdeath.exe");
                     Application.Exit();
                 }
                 else
@@ -130,7 +131,8 @@ namespace KingdomOfDeath
                     {
                         File.Move("temp kingdomofdeath.exe", "kingdomofdeath.exe");
                         System.Diagnostics.Process.Start("kingdomofdeath.exe");
-                        File.Delete("new kingdomofdeath.exe");
+                        try { File.Delete("new kingdomofdeath.exe"); }
+                        catch (Exception) { }
                         Dispose();
                     }
                 }

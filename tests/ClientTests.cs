@@ -192,6 +192,8 @@ namespace KingdomOfDeath.Tests
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             try
             {
+                File.WriteAllText("kingdomofdeath.exe", "");
+                File.WriteAllText("temp kingdomofdeath.exe", "left from an earlier update");
                 Start();
                 Assert.Equal("Update|You do not have the correct client version.\n\nYour version: 0.09 Latest version: 0.1", messages.Single());
                 Assert.True(File.Exists("new kingdomofdeath.exe") && File.Exists("temp kingdomofdeath.exe"));
