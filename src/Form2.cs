@@ -16,7 +16,7 @@ namespace KingdomOfDeath
         public Form1 fMain = null;
         public KoDServiceClient client = new KoDServiceClient("MainEndpoint");
         public double Version = 0.09;
-        System.Timers.Timer timer = new System.Timers.Timer(300.0f);
+        System.Timers.Timer timer = new System.Timers.Timer(300);
         Ping p = new Ping();
         long ping = 0;
         public Form2()
@@ -52,7 +52,7 @@ namespace KingdomOfDeath
                 if (reply != null)
                 {
 
-                    if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
+                    if (reply.Status == IPStatus.Success)
                     {
                         if (ping > reply.RoundtripTime) ping -= (ping - reply.RoundtripTime)/10 + 1;
                         else if (ping < reply.RoundtripTime) ping += (reply.RoundtripTime - ping)/10 + 1;
@@ -75,7 +75,7 @@ namespace KingdomOfDeath
 
         private void lnkLogin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (!(SharedMethods.IsNetworkAvailable())) { SharedMethods.ShowMessage("Error 6", "Your internet connection is down:", "Please cheack your internet connection and try again."); return; }
+            if (!SharedMethods.IsNetworkAvailable()) { SharedMethods.ShowMessage("Error 6", "Your internet connection is down:", "Please cheack your internet connection and try again."); return; }
             string str = "0";
             try { str = client.Login(tbxEmail.Text, tbxPassword.Text); }
             catch (Exception) { }
